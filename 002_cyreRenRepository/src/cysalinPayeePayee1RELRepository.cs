@@ -3,6 +3,7 @@ using System.Security.Cryptography;
 using Core.Repository;
 using cyreRen.Domain;
 using cyreRen.Interface;
+using cyreRen.Interface.Service;
 using MyLibrary;
 
 namespace cyreRen.Repository
@@ -10,6 +11,7 @@ namespace cyreRen.Repository
     public class  cysalinPayeePayee1RELRepository
     : GenericADORepository<cysalinPayeePayee1REL>
     , IDisposable
+    , ItsbPayeePayee1RELService
     {
         public cysalinPayeePayee1RELRepository(string pConnectionString, string pProviderName) : base(pConnectionString, pProviderName) { }
         protected override string SelectSQL()
@@ -116,6 +118,10 @@ AND (A.cysalinPayeeNo1 = @cysalinPayeeNo1 OR @cysalinPayeeNo1 IS NULL)
             // values it was filtered on; with both numbers null, every row is matched and set to
             // null.
             return mSQL.UpdateSqlExtension(pSET,pWHERE);
+        }
+        public int DeleteDataByKeys(string ptsbPayeeNo, string ptsbPayeeNo1)
+        {
+            return Delete(new cysalinPayeePayee1REL { cysalinPayeeNo = ptsbPayeeNo, cysalinPayeeNo1 = ptsbPayeeNo1 }, null);
         }
     }
 }
