@@ -63,6 +63,8 @@ public class DatabaseTests : IDisposable
     {
         Assert.Equal(1, mRepository.Update(Link("B", null), "cysalinPayeeNo1 = @cysalinPayeeNo", null));
         Assert.Equal("A1,A2,BB", List());
+        Assert.Equal(3, mRepository.Update(Link(null, null), null, null));
+        Assert.Equal("A1,A2,BB", List());
     }
 
     [Fact]

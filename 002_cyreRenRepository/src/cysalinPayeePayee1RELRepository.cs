@@ -102,8 +102,8 @@ UPDATE A
         --,bnksCreateDate = @bnksCreateDate
         --,bnksStopFlag = @bnksStopFlag
         --,bnksStopDate = @bnksStopDate
-		cysalinPayeeNo = @cysalinPayeeNo,
-cysalinPayeeNo1 = @cysalinPayeeNo1
+		cysalinPayeeNo = COALESCE(@cysalinPayeeNo, A.cysalinPayeeNo),
+cysalinPayeeNo1 = COALESCE(@cysalinPayeeNo1, A.cysalinPayeeNo1)
 
 
     FROM cysalinPayeePayee1REL A
@@ -115,8 +115,7 @@ AND (A.cysalinPayeeNo1 = @cysalinPayeeNo1 OR @cysalinPayeeNo1 IS NULL)
 
 ";
             // The same parameters feed both SET and WHERE, so a matched row is written with the
-            // values it was filtered on; with both numbers null, every row is matched and set to
-            // null.
+            // values it was filtered on; a null number keeps the row's own value.
             return mSQL.UpdateSqlExtension(pSET,pWHERE);
         }
         public int DeleteDataByKeys(string ptsbPayeeNo, string ptsbPayeeNo1)
